@@ -38,9 +38,7 @@ public class BuySomething : MonoBehaviour {
 		{
 			int tt = PlayerPrefs.GetInt("coins");
 			
-			// Strictly greater: a balance of exactly 100000 is refused, so the player needs at
-			// least 100001 coins to buy.
-			if(tt > 100000)
+			if(tt >= 100000)
 			{
 				tt -= 100000;
 				
