@@ -7,10 +7,10 @@ public class BuySomething : MonoBehaviour {
 
 	bool startTimer = false;
 	
-	MenuControl test;
+	MenuControl menuControl;
 	// Use this for initialization
 	void Start () {
-		test = GameObject.Find("_Control").GetComponent<MenuControl>();
+		menuControl = GameObject.Find("_Control").GetComponent<MenuControl>();
 	}
 	
 	// Update is called once per frame
@@ -18,23 +18,23 @@ public class BuySomething : MonoBehaviour {
 		
 		// Waits until MenuControl clears fade after a purchase, then swaps panels once; startTimer
 		// reset keeps this from repeating.
-		if(startTimer == true && test.fade == false)
+		if(startTimer == true && menuControl.fade == false)
 		{
 			
 			panel2.SetActiveRecursively(true);
 			panel1.SetActiveRecursively(false);
 			
-			test.unfade = true;
+			menuControl.unfade = true;
 			Debug.Log("Entering");
 			startTimer = false;
-			test.clickAllowed = true;
+			menuControl.clickAllowed = true;
 		}
 	}
 	
 	void OnClick()
 	{
-		Debug.Log("2" + test.clickAllowed.ToString());
-		if(test.clickAllowed == true)
+		Debug.Log("2" + menuControl.clickAllowed.ToString());
+		if(menuControl.clickAllowed == true)
 		{
 			int tt = PlayerPrefs.GetInt("coins");
 			
@@ -47,9 +47,9 @@ public class BuySomething : MonoBehaviour {
 				PlayerPrefs.Save();
 
 				startTimer = true;
-				test.fade = true;
+				menuControl.fade = true;
 				// Blocks further clicks until the panel swap in Update re-enables them.
-				test.clickAllowed = false;
+				menuControl.clickAllowed = false;
 			}
 			
 			else
