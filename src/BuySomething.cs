@@ -33,7 +33,7 @@ public class BuySomething : MonoBehaviour {
 	
 	void OnClick()
 	{
-		Debug.Log("2" + menuControl.clickAllowed.ToString());
+		Debug.Log("2" + menuControl.clickAllowed);
 		if(menuControl.clickAllowed == true)
 		{
 			int tt = PlayerPrefs.GetInt("coins");
